@@ -7,7 +7,6 @@ using jalvaNorLib.Common;
 using jalvaNorLib.Database;
 using jalvaNorLib.Controls.uGrid;
 using jalvaNorLib.Controls.uGrid.Cells;
-using jalvaNorLib.Controls.uGrid.Cells.Editors;
 using jalvaNorLib.Controls.uGrid.Cells.Views;
 using jalvaNorLib.Controls.uDevAge.Drawing.VisualElements;
 using jalvaNorLib.Controls.uDevAge.Drawing;

@@ -9,9 +9,7 @@ using jalvaNorLib.Controls.uGrid;
 using jalvaNorLib.Controls.uDevAge.Drawing;
 using jalvaNorLib.Controls.uGrid.Cells;
 using jalvaNorLib.Controls.uGrid.Cells.Controllers;
-using jalvaNorLib.Controls.uGrid.Cells.Editors;
 using jalvaNorLib.Controls.uGrid.Cells.Views;
-using jalvaNorLib.Controls.uGrid.Cells.ToolTips;
 using jalvaNorLib.Controls.uDevAge.Drawing.VisualElements;
 using Microsoft.Win32;
 

@@ -18,8 +18,6 @@ using jalvaNorLib.Controls.uGrid.Cells.Controllers;
 using jalvaNorLib.Controls.uGrid.Selection;
 using jalvaNorLib.Controls.uDevAge.Drawing;
 using jalvaNorLib.Controls.uDevAge.Drawing.VisualElements;
-using jalvaNorLib.Controls.uGrid.Cells.Editors;
-using jalvaNorLib.Controls.uGrid.Behaviour;
 
 using jalvaNorLib.Database;
 using jalvaNorLib.Common;

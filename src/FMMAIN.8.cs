@@ -8,8 +8,6 @@ using jalvaNorLib.Controls.uDevAge.Drawing.VisualElements;
 using jalvaNorLib.Controls.uGrid;
 using jalvaNorLib.Controls.uGrid.Cells;
 using jalvaNorLib.Controls.uGrid.Cells.Controllers;
-using jalvaNorLib.Controls.uGrid.HelperControls;
-using jalvaNorLib.Controls.uGrid.UndoRedo;
 using ContentAlignment = jalvaNorLib.Controls.uDevAge.Drawing.ContentAlignment;
 
 namespace jalvaNor
