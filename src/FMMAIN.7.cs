@@ -323,20 +323,20 @@ namespace jalvaNor
                     // third button.
                     if (sch.Equals("E"))
                     {
-                        if (gra.Equals("5")) { rbE5.Checked = true; }
-                        else { rbE6.Checked = true; }
+                        if (gra.Equals("5")) { rbE5_Click(rbE5, e); }
+                        else { rbE5_Click(rbE6, e); }
                     }
                     else if (sch.Equals("M"))
                     {
-                        if (gra.Equals("1")) { rbM1.Checked = true; }
-                        else if (gra.Equals("2")) { rbM2.Checked = true; }
-                        else { rbM3.Checked = true; }
+                        if (gra.Equals("1")) { rbE5_Click(rbM1, e); }
+                        else if (gra.Equals("2")) { rbE5_Click(rbM2, e); }
+                        else { rbE5_Click(rbM3, e); }
                     }
                     else
                     {
-                        if (gra.Equals("1")) { rbH1.Checked = true; }
-                        else if (gra.Equals("2")) { rbH2.Checked = true; }
-                        else { rbH3.Checked = true; }
+                        if (gra.Equals("1")) { rbE5_Click(rbH1, e); }
+                        else if (gra.Equals("2")) { rbE5_Click(rbH2, e); }
+                        else { rbE5_Click(rbH3, e); }
                     }
 
                     tbClass.Text = cne;

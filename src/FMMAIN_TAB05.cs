@@ -143,11 +143,11 @@ namespace jalvaNor
                         else
                         {
                             string strTmpSchoolKind = "초";
-                            if (strTmpSchoolKind.Equals("M"))
+                            if (item["SCHOOL"].ToString().Equals("M"))
                             {// 중학교
                                 strTmpSchoolKind = "중";
                             }
-                            else if (strTmpSchoolKind.Equals("M"))
+                            else if (item["SCHOOL"].ToString().Equals("H"))
                             {// 고등학교
                                 strTmpSchoolKind = "고";
                             }
