@@ -417,10 +417,10 @@ namespace jalvaNor
                         sHelpFile = tabPage02.Tag.ToString();
                         break;
                     case "tabPage04":
-                        sHelpFile = tabPage03.Tag.ToString();
+                        sHelpFile = tabPage04.Tag.ToString();
                         break;
                     case "tabPage03":
-                        sHelpFile = tabPage04.Tag.ToString();
+                        sHelpFile = tabPage03.Tag.ToString();
                         break;
                     case "tabPage05":
                         sHelpFile = tabPage05.Tag.ToString();

@@ -37,6 +37,12 @@ namespace jalvaNor.Tests
             return form;
         }
 
+        /// <summary>Runs a handler as a click would, with no sender.</summary>
+        public static void Click(FMMAIN form, string handler)
+        {
+            Call(form, handler, null, EventArgs.Empty);
+        }
+
         public static T Get<T>(object target, string name)
         {
             return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
@@ -45,6 +51,42 @@ namespace jalvaNor.Tests
         public static object Call(object target, string name, params object[] args)
         {
             return target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+        }
+    }
+
+    /// <summary>
+    /// Answers every modal window (message boxes) with the given result while it lives, and keeps
+    /// the text fields of each, so a test can see which message was asked.
+    /// </summary>
+    sealed class DialogAnswer : IDisposable
+    {
+        private readonly Timer mTimer = new Timer { Interval = 50 };
+        public readonly List<string> Messages = new List<string>();
+
+        public DialogAnswer(DialogResult result)
+        {
+            mTimer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                {
+                    Messages.Add(string.Join("|", Texts(f)));
+                    f.DialogResult = result;
+                }
+            };
+            mTimer.Start();
+        }
+
+        private static IEnumerable<string> Texts(object o)
+        {
+            for (Type t = o.GetType(); t != typeof(Form); t = t.BaseType)
+                foreach (FieldInfo fi in t.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly))
+                    if (fi.FieldType == typeof(string) && fi.GetValue(o) != null)
+                        yield return (string)fi.GetValue(o);
+        }
+
+        public void Dispose()
+        {
+            mTimer.Dispose();
         }
     }
 }
