@@ -12,18 +12,6 @@ namespace jalvaNor.Tests
     /// <summary>The entry tab: add, answer, save, open, delete, reset.</summary>
     public class EntryTests
     {
-        static void Key(Grid grid, Keys key)
-        {
-            typeof(Grid).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(key) });
-        }
-
-        static void ClickCell(Grid grid, int row, int col)
-        {
-            var r = grid.CellRectangle(row, col);
-            typeof(Grid).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0) });
-        }
-
         static DataRow[] Stored(string id)
         {
             using (SqlliteCon con = new SqlliteCon())
@@ -36,9 +24,9 @@ namespace jalvaNor.Tests
             FMMAIN form = TestDb.Open();
             TestDb.Click(form, "btnAdd_Click");
             Grid grid = TestDb.Get<Grid>(form, "gdTab01");
-            ClickCell(grid, 1, 3);
+            TestDb.ClickCell(grid, 1, 3);
             for (int i = 0; i < 70; i++)
-                Key(grid, answer);
+                TestDb.Key(grid, answer);
             TestDb.Get<TextBox>(form, "tbClass").Text = "3";
             TestDb.Get<TextBox>(form, "tbNum").Text = "12";
             TestDb.Call(form, "rbE5_Click", TestDb.Get<RadioButton>(form, "rbM1"), EventArgs.Empty);
@@ -126,7 +114,7 @@ namespace jalvaNor.Tests
                 Assert.False(TestDb.Get<RadioButton>(form, "rbE5").Checked);
                 Assert.Equal("3", TestDb.Get<TextBox>(form, "tbClass").Text);
 
-                ClickCell(grid, 1, 7);
+                TestDb.ClickCell(grid, 1, 7);
                 TestDb.Click(form, "btnSave_Click");
 
                 Assert.Contains(answer.Messages, m => m.Contains("덮어 쓰시겠습니까?"));

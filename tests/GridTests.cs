@@ -10,11 +10,6 @@ namespace jalvaNor.Tests
     /// <summary>The grid's rules, through the grids as the main form fills them.</summary>
     public class GridTests
     {
-        static void Key(Grid grid, Keys key)
-        {
-            typeof(Grid).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(key) });
-        }
-
         static FMMAIN Added(out Grid grid)
         {
             TestDb.Reset();
@@ -74,21 +69,19 @@ namespace jalvaNor.Tests
         {
             using (FMMAIN form = Added(out Grid grid))
             {
-                Rectangle cell = grid.CellRectangle(1, 4);
-                typeof(Grid).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0) });
+                TestDb.ClickCell(grid, 1, 4);
                 Assert.Equal("2", grid[1, 9].Value.ToString());
                 Assert.Equal(new Position(1, 4), grid.Selection.ActivePosition);
 
                 for (int i = 0; i < 69; i++)
-                    Key(grid, Keys.NumPad3);
+                    TestDb.Key(grid, Keys.NumPad3);
 
                 Assert.Equal(70, grid.Selection.ActivePosition.Row);
                 Assert.Equal(0, grid.CellRectangle(0, 4).Top);
                 Assert.True(grid.CellRectangle(70, 4).Bottom <= grid.ClientSize.Height);
                 Assert.True(grid.CellRectangle(1, 4).Bottom < 0);
 
-                Key(grid, Keys.D5);
+                TestDb.Key(grid, Keys.D5);
                 Assert.Equal("5", grid[70, 9].Value.ToString());
                 Assert.Equal(69, grid.Selection.ActivePosition.Row);
             }
@@ -103,7 +96,7 @@ namespace jalvaNor.Tests
                 TestDb.Call(form, "ReasonGridDisplay");
                 grid.Selection.ActivePosition = new Position(7, 3);
 
-                Key(grid, Keys.D1);
+                TestDb.Key(grid, Keys.D1);
 
                 Assert.Equal(new Position(15, 3), grid.Selection.ActivePosition);
                 Assert.False(grid.Selection.MoveActiveCell(100, 0));

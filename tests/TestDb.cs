@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using jalvaNor;
+using jalvaNorLib.Controls.uGrid;
 using jalvaNorLib.Database;
 using Xunit;
 
@@ -41,6 +42,20 @@ namespace jalvaNor.Tests
         public static void Click(FMMAIN form, string handler)
         {
             Call(form, handler, null, EventArgs.Empty);
+        }
+
+        /// <summary>A key pressed while the grid has focus.</summary>
+        public static void Key(Grid grid, Keys key)
+        {
+            typeof(Grid).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(key) });
+        }
+
+        /// <summary>A click in the middle of a cell.</summary>
+        public static void ClickCell(Grid grid, int row, int col)
+        {
+            var r = grid.CellRectangle(row, col);
+            typeof(Grid).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0) });
         }
 
         public static T Get<T>(object target, string name)
