@@ -22,15 +22,10 @@ namespace jalvaNorLib.Common
             }
         }
 
-        /// <summary>
-        /// Refills the list with the given items; with bAddFirst, an empty-valued item showing
-        /// sFirstText comes first.
-        /// </summary>
+        /// <summary>Refills the list with the given items.</summary>
         public static void setArrayInsertItemValue(ListBox objList, ArrayList arrItems, bool bAddFirst, string sFirstText)
         {
             objList.Items.Clear();
-            if (bAddFirst)
-                objList.Items.Add(new ItemsData(string.Empty, sFirstText));
             objList.Items.AddRange(arrItems.ToArray());
         }
     }
