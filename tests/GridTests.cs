@@ -88,6 +88,21 @@ namespace jalvaNor.Tests
         }
 
         [Fact]
+        public void RefillingAScrolledGridShowsItsFirstRowUnderTheHeader()
+        {
+            using (FMMAIN form = Added(out Grid grid))
+            {
+                TestDb.ClickCell(grid, 1, 4);
+                for (int i = 0; i < 69; i++)
+                    TestDb.Key(grid, Keys.NumPad3);
+
+                TestDb.Call(form, "GridClear", grid, 1, 71, 10);
+
+                Assert.Equal(grid.CellRectangle(0, 4).Bottom, grid.CellRectangle(1, 4).Top);
+            }
+        }
+
+        [Fact]
         public void MovingTheActiveCellPassesOverHiddenRows()
         {
             using (FMMAIN form = Added(out Grid grid))
