@@ -215,9 +215,8 @@ namespace jalvaNor
             // Two header rows: row 0 names each item and row 1 splits it by sex. Column count is 1
             // + 70 × 3 = 211.
             this.gdTab07.Redim(3, 211);
-            // Column 0 holds the group label. Column 1 is also frozen, although it is the first
-            // item's male column.
-            this.gdTab07.FixedColumns = 2;
+            // Column 0 holds the group label and stays frozen; the item columns scroll.
+            this.gdTab07.FixedColumns = 1;
             this.gdTab07.FixedRows = 2;
 
             var w = 40;

@@ -68,11 +68,8 @@ namespace jalvaNor {
                 }
                 else {
                     // Rows not marked as displayed are counted as display warnings, whether or not
-                    // they hold an answer.
+                    // they hold an answer; their answers are not counted.
                     iDisplayWarningCount++;
-                    if (this.gdTab01[i, 9].Value.ToString().Length != 0
-                        && !this.gdTab01[i, 9].Value.ToString().Equals("0"))
-                        iResponseCount = 0;
                 }
             }
             // The status text shows answered/displayed/total, e.g. "응답갯수:18/20/25".

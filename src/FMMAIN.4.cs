@@ -135,7 +135,9 @@ namespace jalvaNor
                     sql += "  SELECT SFID, SFNAME,  GENDER, 0 AS CNTM, 0 AS CNTF, 0 AS SUMCOUNTMF, ";
                     sql += "         SUM(GENDERM) AS COUNTM,  SUM(GENDERF) AS COUNTF, SUM(GENDERM + GENDERF) AS COUNTMF, ";
                     sql += "         SUM(SCOREM) AS SUMSCOREM,  SUM(SCOREF) AS SUMSCOREF, SUM(SCORE) AS SUMSCOREMF, ";
-                    sql += "         MIN(SCOREM) AS MINSCOREM,  MIN(SCOREF) AS MINSCOREF, MIN(SCORE) AS MINSCOREMF, ";
+                    // The sex minimums read that sex's scores only, not the 0 that the other
+                    // sex's rows carry in SCOREM and SCOREF.
+                    sql += "         MIN(CASE WHEN GENDER = 'M' THEN SCORE END) AS MINSCOREM,  MIN(CASE WHEN GENDER = 'W' THEN SCORE END) AS MINSCOREF, MIN(SCORE) AS MINSCOREMF, ";
                     sql += "         MAX(SCOREM) AS MAXSCOREM,  MAX(SCOREF) AS MAXSCOREF, MAX(SCORE) AS MAXSCOREMF, ";
                     sql += "         AVG(SCOREM) AS AVGSCOREM,  AVG(SCOREF) AS AVGSCOREF, AVG(SCOREM + SCOREF) AS AVGSCOREMF, ";
                     sql += "         0 AS VARM, ";
@@ -182,19 +184,19 @@ namespace jalvaNor
                     // Branch three gives the sample variance per category and gender. It takes
                     // each reviewer's average score in the category, subtracts the mean for that
                     // category and gender, squares the difference, sums the results, and divides
-                    // by CNT - 1.
+                    // by their count less one.
                     sql += "  SELECT T1.SFID, T1.SFNAME, T1.GENDER, 0 AS CNTM, 0 AS CNTF, 0 AS SUMCOUNTMF, ";
                     sql += "   0 AS COUNTM, 0 AS COUNTF, 0 AS COUNTMF, ";
                     sql += "   0 AS SUMSCOREM,  0 AS SUMSCOREF, 0 AS SUMSCOREMF, ";
                     sql += "   NULL AS MINSCOREM, NULL AS MINSCOREF, NULL AS MINSCOREMF, ";
                     sql += "   NULL AS MAXSCOREM, NULL AS MAXSCOREF, NULL AS MAXSCOREMF, ";
                     sql += "   0 AS AVGSCOREM, 0 AS AVGSCOREF,  0 AS AVGSCOREMF, ";
-                    // CNT comes from T3, which counts distinct reviewers of that gender across the
-                    // whole table, not within the category. Example: reviewer averages 80 and 90
-                    // around a mean of 85 give 25 + 25 = 50. With CNT = 3 the variance is 50 / 2 =
-                    // 25, and the grid shows 5.00.
-                    sql += "   CASE WHEN T1.GENDER='M' THEN ROUND( SUM((T1.ASCORE - T2.ASCORE) * (T1.ASCORE - T2.ASCORE)) / ( T3.CNT - 1) , 3) ELSE 0 END AS VARM, ";
-                    sql += "   CASE WHEN T1.GENDER='W' THEN ROUND( SUM((T1.ASCORE - T2.ASCORE) * (T1.ASCORE - T2.ASCORE)) / ( T3.CNT - 1) , 3) ELSE 0 END AS VARF, ";
+                    // COUNT(*) is the number of T2 rows in the group: the reviewers of that gender
+                    // within the category. Example: reviewer averages 80 and 90 around a mean of 85
+                    // give 25 + 25 = 50. With COUNT(*) = 2 the variance is 50 / 1 = 50, and the grid
+                    // shows 7.07.
+                    sql += "   CASE WHEN T1.GENDER='M' THEN ROUND( SUM((T1.ASCORE - T2.ASCORE) * (T1.ASCORE - T2.ASCORE)) / ( COUNT(*) - 1) , 3) ELSE 0 END AS VARM, ";
+                    sql += "   CASE WHEN T1.GENDER='W' THEN ROUND( SUM((T1.ASCORE - T2.ASCORE) * (T1.ASCORE - T2.ASCORE)) / ( COUNT(*) - 1) , 3) ELSE 0 END AS VARF, ";
                     sql += "   0 AS VARMF ";
                     sql += "  FROM ";
                     sql += "  ( ";
@@ -230,7 +232,7 @@ namespace jalvaNor
                     sql += "  GROUP BY T2.SFID, T2.GENDER ";
                     sql += "  UNION ALL ";
                     // Branch four repeats the variance ignoring gender. It fills only VARMF and
-                    // uses the distinct count of all reviewers as CNT.
+                    // divides by the count of the category's reviewers less one.
                     sql += "  SELECT T1.SFID, T1.SFNAME, '' AS GENDER, 0 AS CNTM, 0 AS CNTF, 0 AS SUMCOUNTMF, ";
                     sql += "  0 AS COUNTM, 0 AS COUNTF, 0 AS COUNTMF, ";
                     sql += "  0 AS SUMSCOREM,  0 AS SUMSCOREF, 0 AS SUMSCOREMF, ";
@@ -239,7 +241,7 @@ namespace jalvaNor
                     sql += "  0 AS AVGSCOREM, 0 AS AVGSCOREF,  0 AS AVGSCOREMF, ";
                     sql += "  0 AS VARM, ";
                     sql += "  0 AS VARF, ";
-                    sql += "  ROUND( SUM((T1.ASCORE - T2.ASCORE) * (T1.ASCORE - T2.ASCORE)) / ( T3.CNT - 1) , 3) AS VARMF ";
+                    sql += "  ROUND( SUM((T1.ASCORE - T2.ASCORE) * (T1.ASCORE - T2.ASCORE)) / ( COUNT(*) - 1) , 3) AS VARMF ";
                     sql += "  FROM ";
                     sql += "  ( ";
                     sql += "  SELECT A2.SFID, A3.SFNAME, ROUND(AVG(SCORE),3) AS ASCORE ";
@@ -276,7 +278,7 @@ namespace jalvaNor
                     sql += "ORDER BY SFID ";
                     #endregion
 
-                    SqlliteCon sqlite = new SqlliteCon();
+                    using SqlliteCon sqlite = new SqlliteCon();
                     DataSet ds = sqlite.GetDataSet(sql);
 
                     // An empty result gives gCnt = 0. The loop then does not run, and the grid
@@ -319,8 +321,7 @@ namespace jalvaNor
                         gdTab02[i, 9] = new jalvaNorLib.Controls.uGrid.Cells.Cell(m3);
                         gdTab02[i, 9].View = cell10;
 
-                        // A category with no 'M' scores still has 'W' rows, where SCOREM is 0, so
-                        // MINSCOREM is 0 rather than empty.
+                        // A category with no 'M' scores has an empty MINSCOREM, which shows as 0.
                         gdTab02[i, 10] = new jalvaNorLib.Controls.uGrid.Cells.Cell(cString.ConvertDoubleValue(ds.Tables[0].Rows[i - 2]["MINSCOREM"].ToString(), 0), typeof(String));
                         gdTab02[i, 10].View = cell11;
                         gdTab02[i, 11] = new jalvaNorLib.Controls.uGrid.Cells.Cell(cString.ConvertDoubleValue(ds.Tables[0].Rows[i - 2]["MINSCOREF"].ToString(), 0), typeof(String));

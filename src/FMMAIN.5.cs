@@ -99,7 +99,7 @@ namespace jalvaNor
                     strSQL += ")  AS T1 ";
                     strSQL += "GROUP BY ID ";
 
-                    SqlliteCon sqlCon = new SqlliteCon();
+                    using SqlliteCon sqlCon = new SqlliteCon();
                     DataSet rsRslt = sqlCon.GetDataSet(strSQL);
 
                     // Row 0 holds the column headers, so data goes in rows 1 through Count. The 12
@@ -225,7 +225,7 @@ namespace jalvaNor
                     strSQL += ") AS T1 ";
                     strSQL += string.Format("GROUP BY {0}", stGrp);
 
-                    SqlliteCon sqlCon = new SqlliteCon();
+                    using SqlliteCon sqlCon = new SqlliteCon();
                     DataSet rsRslt = sqlCon.GetDataSet(strSQL);
 
                     // Same layout as the common report. Row 0 is the header and there are 12
@@ -360,7 +360,7 @@ namespace jalvaNor
             // or grade, with no scores read.
             strSQL += string.Format("GROUP BY {0} ", stSEL);
 
-            SqlliteCon sqlCon = new SqlliteCon();
+            using SqlliteCon sqlCon = new SqlliteCon();
             DataSet rsRslt = sqlCon.GetDataSet(strSQL);
 
             foreach (DataRow r in rsRslt.Tables[0].Rows)

@@ -46,6 +46,12 @@ namespace jalvaNor
                     cellStyle.TextAlignment = ContentAlignment.MiddleRight;
                     cellStyle.Border = rb;
 
+                    // Sex, grade, class and number are centred in a view of their own, so the
+                    // scores keep cellStyle's right alignment.
+                    jalvaNorLib.Controls.uGrid.Cells.Views.Cell cellStyleCenter = new jalvaNorLib.Controls.uGrid.Cells.Views.Cell();
+                    cellStyleCenter.Background = cellStyle.Background;
+                    cellStyleCenter.Border = rb;
+
                     string sql;
                     // Each inner row carries one answer, so only its own SCORE{n} column is
                     // nonzero and the rest are 0. The outer SUM then folds a student's rows into
@@ -87,7 +93,7 @@ namespace jalvaNor
 
                     sql += "GROUP BY ID, GENDER, SCHOOL, GRADE, CLASS, NUM";
 
-                    SqlliteCon sqlConn = new SqlliteCon();
+                    using SqlliteCon sqlConn = new SqlliteCon();
                     DataSet dSet = sqlConn.GetDataSet(sql);
 
                     // Column 0 holds the ID and columns 1 to 4 hold gender, school and grade,
@@ -129,19 +135,19 @@ namespace jalvaNor
                         gdTab06[_row, 0].View = cellStyleCapacity; 
                         
                         gdTab06[_row, 1] = new RowHeader(dSet.Tables[0].Rows[_row - 1]["GENDERKOR"].ToString());
-                        gdTab06[_row, 1].View = cellStyle;
+                        gdTab06[_row, 1].View = cellStyleCenter;
                         gdTab06[_row, 1].View.TextAlignment = ContentAlignment.MiddleCenter;
 
                         gdTab06[_row, 2] = new RowHeader(schoolKor + iGrade);
-                        gdTab06[_row, 2].View = cellStyle;
+                        gdTab06[_row, 2].View = cellStyleCenter;
                         gdTab06[_row, 2].View.TextAlignment = ContentAlignment.MiddleCenter;
 
                         gdTab06[_row, 3] = new RowHeader(iClass);
-                        gdTab06[_row, 3].View = cellStyle;
+                        gdTab06[_row, 3].View = cellStyleCenter;
                         gdTab06[_row, 3].View.TextAlignment = ContentAlignment.MiddleCenter;
 
                         gdTab06[_row, 4] = new RowHeader(iNum);
-                        gdTab06[_row, 4].View = cellStyle;
+                        gdTab06[_row, 4].View = cellStyleCenter;
                         gdTab06[_row, 4].View.TextAlignment = ContentAlignment.MiddleCenter;
 
                         for (int i = 1; i <= 70; i++)
@@ -252,7 +258,7 @@ namespace jalvaNor
 
                     sql += string.Format("GROUP BY {0} ", strGroup);
 
-                    SqlliteCon sqlConn = new SqlliteCon();
+                    using SqlliteCon sqlConn = new SqlliteCon();
                     DataSet dSet = sqlConn.GetDataSet(sql);
 
                     // The clear covers one row more than the result set, measured from the two
@@ -625,10 +631,11 @@ namespace jalvaNor
                 {
                     jalvaNorLib.Common.cUtils.WriteLog("btnDelete_Click:" + ex.Message.ToString());
                     this.tslbMessage.Text = ex.Message.ToString();
+                    return;
                 }
 
-                // The list is reloaded even when the delete throws, so it shows what the database
-                // still holds.
+                // The list is reloaded after the delete, so it shows what the database still
+                // holds. A failed delete stops above, with its error in the status line.
                 Tab01Click();
             }
             else

@@ -66,7 +66,8 @@ namespace jalvaNor
                         iSelectedFileCount++;
 
                         // Encoding.Default reads the file in the system ANSI code page, not UTF-8.
-                        StreamReader rs = new StreamReader(sFile, Encoding.Default);
+                        // The reader is disposed at the end of each file, also when reading throws.
+                        using StreamReader rs = new StreamReader(sFile, Encoding.Default);
 
                         #region StreamReader 시작
                         while (rs.EndOfStream == false)
@@ -117,9 +118,9 @@ namespace jalvaNor
                                 else
                                 {
                                     // The overwrite prompt appears only once per click, for the
-                                    // first duplicate found. Only that first "Yes" sets flag "0".
-                                    // Later duplicates raise iCheckInt, but sParams stays empty
-                                    // for them, so they are not queued.
+                                    // first duplicate found. Its answer holds for the later
+                                    // duplicates: after "Yes" (iCheckInt above 0) they are queued
+                                    // with flag "0" too, after "No" they are skipped.
                                     if (!bQueryCheck)
                                     {
                                         bQueryCheck = true;
@@ -132,9 +133,10 @@ namespace jalvaNor
                                             sParams = "0";
                                         }
                                     }
-                                    else
+                                    else if (iCheckInt > 0)
                                     {
                                         iCheckInt++;
+                                        sParams = "0";
                                     }
                                 }
                                 #endregion
@@ -192,10 +194,9 @@ namespace jalvaNor
                                     iSelectedFileCount.ToString(), iFileCount.ToString(), iCheckInt.ToString()));
 
                                 Tab01Click();
-                                // The list box selects the ID of the first queued row. If nothing
-                                // was queued, the index access throws and the inner catch handles
-                                // it.
-                                lboxGroup.SelectedItem = lstParam[0][1].ToString();
+                                // The list box selects the ID of the first queued row, if any.
+                                if (lstParam.Count > 0)
+                                    lboxGroup.SelectedItem = lstParam[0][1].ToString();
                             }
                         }
 
@@ -641,6 +642,7 @@ namespace jalvaNor
                 {
                     cUtils.WriteLog("btnInit_Click:" + a.Message.ToString());
                     tslbMessage.Text = a.Message.ToString();
+                    return;
                 }
                 #endregion
 

@@ -20,7 +20,7 @@ namespace jalvaNor
         private void setConditioGraph()
         {
             chartConditonSeiesClear(false);
-            if (clbCondition.SelectedItems.Count > 0)
+            if (clbCondition.CheckedItems.Count > 0)
             {
                 string strSQL = string.Empty;
 
@@ -54,14 +54,13 @@ namespace jalvaNor
                     {
                         ItemsData value = item as ItemsData;
                         // Each value must hold "school,grade,class". Grade and class go into the
-                        // IN list unquoted, so they must be numeric.
+                        // condition unquoted, so they must be numeric. Each checked class adds its
+                        // own (school AND grade AND class) term, so only checked classes match.
                         conditon01 = value.Value.ToString().Split(',');
-                        strSchool += string.Format("'{0}',", conditon01[0].ToString().Replace("'", "''"));
-                        strGrade += string.Format("{0},", conditon01[1].ToString());
-                        strClass += string.Format("{0},", conditon01[2].ToString());
+                        strSchool += string.Format("(SCHOOL = '{0}' AND GRADE = {1} AND CLASS = {2}) OR ", conditon01[0].ToString().Replace("'", "''"), conditon01[1].ToString(), conditon01[2].ToString());
                     }
 
-                    if (strSchool.Length > 0) strWhere = string.Format("SCHOOL IN ({0}) AND GRADE IN ({1}) AND CLASS IN ({2})", strSchool.Substring(0, strSchool.Length - 1), strGrade.Substring(0, strGrade.Length - 1), strClass.Substring(0, strClass.Length - 1));
+                    if (strSchool.Length > 0) strWhere = string.Format("({0})", strSchool.Substring(0, strSchool.Length - 4));
                 }
                 else
                 {// rbCondGrade
@@ -69,13 +68,12 @@ namespace jalvaNor
                     foreach (object item in clbCondition.CheckedItems)
                     {
                         ItemsData value = item as ItemsData;
-                        // Each value must hold "school,grade".
+                        // Each value must hold "school,grade", and adds its own pair term.
                         conditon02 = value.Value.ToString().Split(',');
-                        strSchool += string.Format("'{0}',", conditon02[0].ToString().Replace("'", "''"));
-                        strGrade += string.Format("{0},", conditon02[1].ToString());
+                        strSchool += string.Format("(SCHOOL = '{0}' AND GRADE = {1}) OR ", conditon02[0].ToString().Replace("'", "''"), conditon02[1].ToString());
                     }
 
-                    if (strSchool.Length > 0) strWhere = string.Format("SCHOOL IN ({0}) AND GRADE IN ({1})", strSchool.Substring(0, strSchool.Length - 1), strGrade.Substring(0, strGrade.Length - 1));
+                    if (strSchool.Length > 0) strWhere = string.Format("({0})", strSchool.Substring(0, strSchool.Length - 4));
                 }
 
                 // With no checked items there is no filter, so the method stops here rather than
@@ -277,7 +275,8 @@ namespace jalvaNor
 					strSQL += "( ";
 					strSQL += "  SELECT SFID, SFNAME, ";
 					strSQL += "        SUM(SCOREM) AS SUMSCOREM,  SUM(SCOREF) AS SUMSCOREF, SUM(SCORE) AS SUMSCOREMF, ";
-					strSQL += "         AVG(SCOREM) AS AVGSCOREM,  AVG(SCOREF) AS AVGSCOREF, AVG(SCORE) AS AVGSCOREMF ";
+					// The sex means divide by that sex's rows only; a sex with no rows gives 0.
+					strSQL += "         IFNULL((SUM(SCOREM) * 1.0) / SUM(GENDERM), 0) AS AVGSCOREM,  IFNULL((SUM(SCOREF) * 1.0) / SUM(GENDERF), 0) AS AVGSCOREF, AVG(SCORE) AS AVGSCOREMF ";
 					strSQL += "  FROM ( ";
 					// Rows whose GENDER is neither 'M' nor 'W' count only toward the overall
 					// score.
@@ -294,7 +293,7 @@ namespace jalvaNor
 					strSQL += "GROUP BY SFID, SFNAME ";
 					strSQL += "ORDER BY SFID ";
 					#endregion SQL
-					SqlliteCon conDB = new SqlliteCon();
+					using SqlliteCon conDB = new SqlliteCon();
 					DataSet ds = conDB.GetDataSet(strSQL);
 
 					// idx is both the point index in the three new series and the colour index.

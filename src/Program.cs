@@ -38,6 +38,8 @@ namespace jalvaNor
                 {
 
                     var appDomain = AppDomain.CurrentDomain;
+                    // A failed bind of the SQLite library is answered with the copy loaded below.
+                    appDomain.AssemblyResolve += (sender, args) => args.Name.StartsWith("System.Data.SQLite,") ? HandleAssemblyResolve() : null;
 
                     HandleAssemblyResolve();
                 }

@@ -31,8 +31,8 @@ namespace jalvaNor.Tests
                 Assert.Equal(SeriesChartType.Column, chart.Series["srGender"].ChartType);
                 Assert.Equal(Enumerable.Repeat("3.00", 10), chart.Series["srGender"].Points.Select(p => p.Label));
                 Assert.Equal("자기존중", chart.Series["srGender"].Points[0].XValue);
-                Assert.Equal(Enumerable.Repeat(2.0, 10), chart.Series["srGenderM"].Points.Select(p => p.YValue));
-                Assert.Equal(Enumerable.Repeat("1.00", 10), chart.Series["srGenderF"].Points.Select(p => p.Label));
+                Assert.Equal(Enumerable.Repeat(4.0, 10), chart.Series["srGenderM"].Points.Select(p => p.YValue));
+                Assert.Equal(Enumerable.Repeat("2.00", 10), chart.Series["srGenderF"].Points.Select(p => p.Label));
                 Assert.Equal(5, chart.ChartAreas[0].AxisY.Maximum);
 
                 CheckBox boys = TestDb.Get<CheckBox>(form, "chkGenderM");
@@ -65,6 +65,27 @@ namespace jalvaNor.Tests
                 TestDb.Call(form, "getConditionData");
                 Assert.Equal(-1, chart.Series.IndexOf("M13"));
                 Assert.Equal(new[] { "중_1학년" }, list.Items.Cast<object>().Select(o => o.ToString()));
+            }
+        }
+
+        [Fact]
+        public void CheckedClassesAndGradesDrawOnlyTheirOwnLines()
+        {
+            using (FMMAIN form = GraphTab(out Chart chart))
+            {
+                TestDb.Add("HM201001", "M", "H", 2, 1, 1, 5);
+                TestDb.Add("MM201001", "M", "M", 2, 1, 1, 3);
+                CheckedListBox list = TestDb.Get<CheckedListBox>(form, "clbCondition");
+                foreach (var (cond, lines) in new[] { ("rbCondClass", new[] { "H21", "M13" }), ("rbCondGrade", new[] { "H2", "M1" }) })
+                {
+                    TestDb.Get<RadioButton>(form, cond).Checked = true;
+                    TestDb.Call(form, "getConditionData");
+                    list.SetItemChecked(0, true);
+                    list.SetItemChecked(1, true);
+                    list.SelectedIndex = 1;
+
+                    Assert.Equal(new[] { "srGender", "srGenderM", "srGenderF" }.Concat(lines), chart.Series.Select(s => s.Name));
+                }
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Windows.Forms;
 using jalvaNorLib.Controls.uGrid;
 using jalvaNorLib.Database;
 using Xunit;
@@ -62,6 +63,26 @@ namespace jalvaNor.Tests
         }
 
         [Fact]
+        public void OneYesOverwritesEveryStoredIdOfTheFile()
+        {
+            TestDb.Reset();
+            TestDb.Add("MM103001", "M", "M", 1, 3, 1, 1);
+            TestDb.Add("MW103002", "W", "M", 1, 3, 2, 2);
+            string file = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "import.csv");
+            System.IO.File.WriteAllLines(file, new[] { "MM103001", "MW103002", "EM501001" }.Select(id => id + ",,," + string.Join(",", Enumerable.Repeat("5", 70))));
+            using (FMMAIN form = TestDb.Open())
+            using (DialogAnswer answer = new DialogAnswer(DialogResult.Yes, file))
+            {
+                TestDb.Click(form, "btnLoad_Click");
+
+                Assert.Contains(answer.Messages, m => m.Contains("신규 등록인원:1 / 수정인원:2"));
+            }
+            DataRow[] rows = Rows();
+            Assert.Equal(210, rows.Length);
+            Assert.All(rows, r => Assert.Equal(5L, r["SCORE"]));
+        }
+
+        [Fact]
         public void AFailingImportLeavesTheTableAsItWas()
         {
             TestDb.Reset();
@@ -86,6 +107,7 @@ namespace jalvaNor.Tests
                 grid[1, 9] = new jalvaNorLib.Controls.uGrid.Cells.Cell(4, typeof(int));
                 grid[2, 9] = new jalvaNorLib.Controls.uGrid.Cells.Cell("3", typeof(int));
                 grid[15, 9] = new jalvaNorLib.Controls.uGrid.Cells.Cell(5, typeof(int));
+                grid[9, 9] = new jalvaNorLib.Controls.uGrid.Cells.Cell(4, typeof(int));
                 TestDb.Get<System.Windows.Forms.CheckBox>(form, "chkbReason02").Checked = false;
                 TestDb.Call(form, "ReasonGridDisplay");
 

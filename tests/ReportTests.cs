@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using jalvaNorLib.Controls.uGrid;
 using jalvaNorLib.Data;
+using jalvaNorLib.Database;
 using Xunit;
 
 namespace jalvaNor.Tests
@@ -37,8 +38,14 @@ namespace jalvaNor.Tests
                 TestDb.Call(form, "Tab02Click");
                 Grid grid = TestDb.Get<Grid>(form, "gdTab02");
 
-                Assert.Equal(new[] { "1.자기존중", "2", "3", "5", "4.50", "2.00", "3.00", "0.71", "1.00", "1.58", "0", "0", "1", "5", "3", "5" }, Row(grid, 2));
+                Assert.Equal(new[] { "1.자기존중", "2", "3", "5", "4.50", "2.00", "3.00", "0.71", "1.00", "1.58", "4", "1", "1", "5", "3", "5" }, Row(grid, 2));
                 Assert.Equal("10.시민성", grid[11, 0].Value);
+
+                // Deviations divide by the respondents of the sub-factor, not of the whole table.
+                using (SqlliteCon con = new SqlliteCon())
+                    con.ExecuteNonQuery("DELETE FROM INSPECTRSLT WHERE ID = 'MW105001' AND ANO <= 7");
+                TestDb.Call(form, "Tab02Click");
+                Assert.Equal(new[] { "2", "2", "4", "0.71", "0.71", "1.29" }, Row(grid, 2).Skip(1).Take(3).Concat(Row(grid, 2).Skip(7).Take(3)));
             }
         }
 
@@ -116,7 +123,7 @@ namespace jalvaNor.Tests
                 Assert.Equal(15, tab02.Length);
                 Assert.Equal("하위요인별,인원수,,,평균,,,표준편차,,,최소값,,,최대값,,", tab02[0]);
                 Assert.Equal(",남,여,전체,남,여,전체,남,여,전체,남,여,전체,남,여,전체", tab02[1]);
-                Assert.Equal("1.자기존중,2,3,5,4.50,2.00,3.00,0.71,1.00,1.58,0,0,1,5,3,5", tab02[2]);
+                Assert.Equal("1.자기존중,2,3,5,4.50,2.00,3.00,0.71,1.00,1.58,4,1,1,5,3,5", tab02[2]);
                 Assert.StartsWith("\"개인별\r\n(자동 구분자)\",1.자기존중,", string.Join("\n", tab03));
             }
         }

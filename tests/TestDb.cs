@@ -71,24 +71,37 @@ namespace jalvaNor.Tests
 
     /// <summary>
     /// Answers every modal window (message boxes) with the given result while it lives, and keeps
-    /// the text fields of each, so a test can see which message was asked.
+    /// the text fields of each, so a test can see which message was asked. A file dialog is
+    /// answered with the given file, typed into its name box and opened.
     /// </summary>
     sealed class DialogAnswer : IDisposable
     {
         private readonly Timer mTimer = new Timer { Interval = 50 };
         public readonly List<string> Messages = new List<string>();
 
-        public DialogAnswer(DialogResult result)
+        public DialogAnswer(DialogResult result, string file = null)
         {
             mTimer.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
                 {
+                    ComboBox name = Controls(f).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                    if (file != null && name != null)
+                    {
+                        name.Text = file;
+                        ((Button)f.AcceptButton).PerformClick();
+                        continue;
+                    }
                     Messages.Add(string.Join("|", Texts(f)));
                     f.DialogResult = result;
                 }
             };
             mTimer.Start();
+        }
+
+        private static IEnumerable<Control> Controls(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Controls(child)));
         }
 
         private static IEnumerable<string> Texts(object o)
