@@ -26,8 +26,6 @@ namespace jalvaNor
 
                 string strColumn = string.Empty;
                 string strSchool = string.Empty;
-                string strGrade = string.Empty;
-                string strClass = string.Empty;
 
                 string strWhere = string.Empty;
 
