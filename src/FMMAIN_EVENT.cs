@@ -37,12 +37,12 @@ namespace jalvaNor
             bool bQueryCheck = false;
             string sParams = string.Empty;
             string sID = string.Empty;
-            string sGender = string.Empty;
             string sSchool = string.Empty;
             string sGrade = string.Empty;
             string sClass = string.Empty;
+            string sNum = string.Empty;
 
-            string sName = string.Empty;
+            string sGender = string.Empty;
             int iValue = 0;
 
             List<string[]> lstParam = new List<string[]>();
@@ -79,27 +79,27 @@ namespace jalvaNor
                             string[] sValues = sValue.Split(',');
 
                             sID = sValues[0].ToString();
-                            sName = sValues[1].ToString();
+                            sGender = sValues[1].ToString();
 
-                            sGender = string.Empty;
                             sSchool = string.Empty;
                             sGrade = string.Empty;
                             sClass = string.Empty;
+                            sNum = string.Empty;
 
-                            string sCheckName = string.Empty;
+                            string sConvertId = string.Empty;
 
                             iValue = 0;
 
                             #region 성별,학교,학년,반,번호 지정
                             // The return value sets what happens to this row. Above 1 the row goes
-                            // on to the duplicate check. 2 also replaces the ID with sCheckName. 0
+                            // on to the duplicate check. 2 also replaces the ID with sConvertId. 0
                             // stops reading the rest of this file. 1 skips only this row.
-                            iValue = SetStuduentInfoFromId(sID, ref sName, ref sGender, ref sSchool, ref sGrade, ref sClass, ref sCheckName);
+                            iValue = SetStuduentInfoFromId(sID, ref sGender, ref sSchool, ref sGrade, ref sClass, ref sNum, ref sConvertId);
                             if (iValue > 1)
                             {
                                 if (iValue == 2)
                                 {
-                                    sID = sCheckName;
+                                    sID = sConvertId;
                                 }
                                 #region DB에서 중복 검색
                                 // Single quotes are doubled because the ID is placed inside a
@@ -159,11 +159,11 @@ namespace jalvaNor
                                 string[] sParamasArray = new string[77];
                                 sParamasArray[0] = sParams;
                                 sParamasArray[1] = sID;
-                                sParamasArray[2] = sName;
-                                sParamasArray[3] = sGender;
-                                sParamasArray[4] = sSchool;
-                                sParamasArray[5] = sGrade;
-                                sParamasArray[6] = sClass;
+                                sParamasArray[2] = sGender;
+                                sParamasArray[3] = sSchool;
+                                sParamasArray[4] = sGrade;
+                                sParamasArray[5] = sClass;
+                                sParamasArray[6] = sNum;
 
                                 for (int i = 0; i < 70; i++)
                                 {
@@ -257,13 +257,13 @@ namespace jalvaNor
 
             string sList = lboxGroup.SelectedItem.ToString();
 
-            string gen = string.Empty;
-            string sch = string.Empty;
-            string gra = string.Empty;
-            string cne = string.Empty;
-            string cno = string.Empty;
+            string sGender = string.Empty;
+            string sSchool = string.Empty;
+            string sGrade = string.Empty;
+            string sClass = string.Empty;
+            string sNum = string.Empty;
 
-            CellClickEvent Event = new CellClickEvent(this);
+            CellClickEvent ccEvent = new CellClickEvent(this);
 
             #region KeyEvent
             // The key controller is added only on the first selection, so repeated selections do
@@ -310,38 +310,38 @@ namespace jalvaNor
                 // only the first row fills the form controls.
                 if (i == 1)
                 {
-                    gen = ds.Tables[0].Rows[i - 1]["GENDER"].ToString();
-                    sch = ds.Tables[0].Rows[i - 1]["SCHOOL"].ToString();
-                    gra = ds.Tables[0].Rows[i - 1]["GRADE"].ToString();
-                    cne = ds.Tables[0].Rows[i - 1]["CLASS"].ToString();
-                    cno = ds.Tables[0].Rows[i - 1]["NUM"].ToString();
+                    sGender = ds.Tables[0].Rows[i - 1]["GENDER"].ToString();
+                    sSchool = ds.Tables[0].Rows[i - 1]["SCHOOL"].ToString();
+                    sGrade = ds.Tables[0].Rows[i - 1]["GRADE"].ToString();
+                    sClass = ds.Tables[0].Rows[i - 1]["CLASS"].ToString();
+                    sNum = ds.Tables[0].Rows[i - 1]["NUM"].ToString();
 
-                    if (gen.Equals("M")) { rbSex01.Checked = true; }
+                    if (sGender.Equals("M")) { rbSex01.Checked = true; }
                     else { rbSex02.Checked = true; }
 
                     // School "E" takes grade 5 or 6, and anything other than 5 checks rbE6. "M"
                     // and any other school code use grades 1–3, and any other grade checks the
                     // third button.
-                    if (sch.Equals("E"))
+                    if (sSchool.Equals("E"))
                     {
-                        if (gra.Equals("5")) { rbE5_Click(rbE5, e); }
+                        if (sGrade.Equals("5")) { rbE5_Click(rbE5, e); }
                         else { rbE5_Click(rbE6, e); }
                     }
-                    else if (sch.Equals("M"))
+                    else if (sSchool.Equals("M"))
                     {
-                        if (gra.Equals("1")) { rbE5_Click(rbM1, e); }
-                        else if (gra.Equals("2")) { rbE5_Click(rbM2, e); }
+                        if (sGrade.Equals("1")) { rbE5_Click(rbM1, e); }
+                        else if (sGrade.Equals("2")) { rbE5_Click(rbM2, e); }
                         else { rbE5_Click(rbM3, e); }
                     }
                     else
                     {
-                        if (gra.Equals("1")) { rbE5_Click(rbH1, e); }
-                        else if (gra.Equals("2")) { rbE5_Click(rbH2, e); }
+                        if (sGrade.Equals("1")) { rbE5_Click(rbH1, e); }
+                        else if (sGrade.Equals("2")) { rbE5_Click(rbH2, e); }
                         else { rbE5_Click(rbH3, e); }
                     }
 
-                    tbClass.Text = cne;
-                    tbNum.Text = cno;
+                    tbClass.Text = sClass;
+                    tbNum.Text = sNum;
                 }
                 gdTab01[i, 0] = new RowHeader(ds.Tables[0].Rows[i - 1]["ANO"].ToString());
                 gdTab01[i, 0].Row.Height = 30;
@@ -369,7 +369,7 @@ namespace jalvaNor
                         gdTab01[i, j + 2].View = cellBackground1;
                     }
                     gdTab01[i, j + 2].View.TextAlignment = jalvaNorLib.Controls.uDevAge.Drawing.ContentAlignment.MiddleCenter;
-                    gdTab01[i, j + 2].AddController(Event);
+                    gdTab01[i, j + 2].AddController(ccEvent);
                 }
 
                 gdTab01[i, 8] = new Cell(ds.Tables[0].Rows[i - 1]["ANSWER"].ToString(), typeof(string));
@@ -402,7 +402,7 @@ namespace jalvaNor
 
         private void FMMAIN_KeyDown(object sender, KeyEventArgs e)
         {
-            string sC = System.Environment.CurrentDirectory;
+            string sCurrentDir = System.Environment.CurrentDirectory;
             string sHelpFile = string.Empty;
 
             if (e.KeyData == Keys.F1)
@@ -439,7 +439,7 @@ namespace jalvaNor
                         sHelpFile = tabPage01.Tag.ToString();
                         break;
                 }
-                sHelpFile = string.Format("{0}\\Help\\{1}.html", sC, sHelpFile);
+                sHelpFile = string.Format("{0}\\Help\\{1}.html", sCurrentDir, sHelpFile);
                 FMHELP fm = new FMHELP(sHelpFile);
                 fm.Show();
 
@@ -634,7 +634,7 @@ namespace jalvaNor
                 {
                     // This removes every stored answer for all students, not just the selected
                     // one.
-                    string sQuery = string.Format("DELETE FROM INSPECTRSLT");
+                    string sQuery = "DELETE FROM INSPECTRSLT";
                     SqlliteCon con = new SqlliteCon();
                     con.ExecuteNonQuery(sQuery);
                 }
@@ -753,8 +753,7 @@ namespace jalvaNor
             if (!MouseOnXAxis(e.X, e.Y))//Check if mouse down source is on the X axis area
                 return;
 
-            double initialAxisValue = AxisX.PixelPositionToValue(e.X);
-            InitialAxisValue = initialAxisValue;//Save the initial axis X value
+            InitialAxisValue = AxisX.PixelPositionToValue(e.X);//Save the initial axis X value
         }
         /// <summary>
         /// 마우쓰 좌표 기준 그래프 변환
