@@ -102,14 +102,14 @@ namespace jalvaNor
                     GridClear(gdTab06, 1, dSet.Tables[0].Rows.Count + 1, 75);
 
                     int _row = 1;
-                    string schoolKor, iGrade, iClass, iNum;
+                    string schoolKor, sGrade, sClass, sNum;
 
                     foreach (DataRow dr in dSet.Tables[0].Rows)
                     {
                         schoolKor = string.Empty;
-                        iGrade = string.Empty;
-                        iClass = string.Empty;
-                        iNum = string.Empty;
+                        sGrade = string.Empty;
+                        sClass = string.Empty;
+                        sNum = string.Empty;
 
                         // A school code other than E, M or H leaves the school prefix empty. The
                         // grade is still shown.
@@ -126,9 +126,9 @@ namespace jalvaNor
                             schoolKor = "고";
                         }
 
-                        iGrade = dSet.Tables[0].Rows[_row - 1]["GRADE"].ToString();
-                        iClass = dSet.Tables[0].Rows[_row - 1]["CLASS"].ToString();
-                        iNum = dSet.Tables[0].Rows[_row - 1]["NUM"].ToString();
+                        sGrade = dSet.Tables[0].Rows[_row - 1]["GRADE"].ToString();
+                        sClass = dSet.Tables[0].Rows[_row - 1]["CLASS"].ToString();
+                        sNum = dSet.Tables[0].Rows[_row - 1]["NUM"].ToString();
 
                         gdTab06[_row, 0] = new RowHeader(dSet.Tables[0].Rows[_row - 1]["ID"].ToString());
                         gdTab06[_row, 0].Row.Height = 30;
@@ -138,15 +138,15 @@ namespace jalvaNor
                         gdTab06[_row, 1].View = cellStyleCenter;
                         gdTab06[_row, 1].View.TextAlignment = ContentAlignment.MiddleCenter;
 
-                        gdTab06[_row, 2] = new RowHeader(schoolKor + iGrade);
+                        gdTab06[_row, 2] = new RowHeader(schoolKor + sGrade);
                         gdTab06[_row, 2].View = cellStyleCenter;
                         gdTab06[_row, 2].View.TextAlignment = ContentAlignment.MiddleCenter;
 
-                        gdTab06[_row, 3] = new RowHeader(iClass);
+                        gdTab06[_row, 3] = new RowHeader(sClass);
                         gdTab06[_row, 3].View = cellStyleCenter;
                         gdTab06[_row, 3].View.TextAlignment = ContentAlignment.MiddleCenter;
 
-                        gdTab06[_row, 4] = new RowHeader(iNum);
+                        gdTab06[_row, 4] = new RowHeader(sNum);
                         gdTab06[_row, 4].View = cellStyleCenter;
                         gdTab06[_row, 4].View.TextAlignment = ContentAlignment.MiddleCenter;
 
@@ -266,13 +266,13 @@ namespace jalvaNor
                     GridClear(gdTab07, 2, dSet.Tables[0].Rows.Count + 2, 212);
 
                     int _row = 1;
-                    string schoolKor, iGrade, iClass;
+                    string schoolKor, sGrade, sClass;
 
                     foreach (DataRow dr in dSet.Tables[0].Rows)
                     {
                         schoolKor = string.Empty;
-                        iGrade = string.Empty;
-                        iClass = string.Empty;
+                        sGrade = string.Empty;
+                        sClass = string.Empty;
 
                         if (dSet.Tables[0].Rows[_row - 1]["SCHOOL"].ToString().Equals("E"))
                         {
@@ -287,22 +287,22 @@ namespace jalvaNor
                             schoolKor = "고";
                         }
 
-                        iGrade = dSet.Tables[0].Rows[_row - 1]["GRADE"].ToString();
-                        string iGroup;
+                        sGrade = dSet.Tables[0].Rows[_row - 1]["GRADE"].ToString();
+                        string sGroup;
 
                         if (rbClass1.Checked)
                         {
-                            iClass = dSet.Tables[0].Rows[_row - 1]["CLASS"].ToString();
-                            iGroup = string.Format("{0}_{1}학년{2}반", schoolKor, iGrade, iClass);
+                            sClass = dSet.Tables[0].Rows[_row - 1]["CLASS"].ToString();
+                            sGroup = string.Format("{0}_{1}학년{2}반", schoolKor, sGrade, sClass);
                         }
                         else
                         {
-                            iGroup = string.Format("{0}_{1}학년", schoolKor, iGrade);
+                            sGroup = string.Format("{0}_{1}학년", schoolKor, sGrade);
                         }
 
                         // Grid rows 0 and 1 are headers, so data row n goes to grid row n + 1.
                         // This matches the clear starting at row 2.
-                        gdTab07[_row + 1, 0] = new RowHeader(iGroup);
+                        gdTab07[_row + 1, 0] = new RowHeader(sGroup);
                         gdTab07[_row + 1, 0].Row.Height = 30;
                         gdTab07[_row + 1, 0].View = cellStyleCapacity;
 
@@ -505,16 +505,16 @@ namespace jalvaNor
             // Class and number are zero-padded to 2 and 3 digits, so the ID keeps its fixed width.
             sClass = cString.FillChar(tbClass.Text.Trim(), '0', 2);
             sNum = cString.FillChar(tbNum.Text.Trim(), '0', 3);
-            int notNullInspectCnt = 0;
+            int allItemCnt = 0;
             int totalInspectCnt = 0;
-            int totalRangeResult = 0;
-            int totalMaxRange = 0;
+            int hiddenItemCnt = 0;
+            int answeredItemCnt = 0;
             int notCheckedItemCnt = 0;
 
             bool recordCheck = false;
-            // rangeCheck is true when ResponseCheck finds unanswered items. It decides whether the
+            // missingCheck is true when ResponseCheck finds unanswered items. It decides whether the
             // missing-answer warning is shown.
-            bool rangeCheck = ResponseCheck(ref notNullInspectCnt, ref totalInspectCnt, ref totalRangeResult, ref totalMaxRange, ref notCheckedItemCnt);
+            bool missingCheck = ResponseCheck(ref allItemCnt, ref totalInspectCnt, ref hiddenItemCnt, ref answeredItemCnt, ref notCheckedItemCnt);
 
             studentId = this.SetStudentId(sSchool, sGender, sGrade, sClass, sNum);
 
@@ -533,7 +533,7 @@ namespace jalvaNor
             else
             {
                 // A new ID with all items answered is saved at once, with no prompt.
-                if (!rangeCheck)
+                if (!missingCheck)
                 {
                     bool result = sqlConn.ExecuteNonQueryGridTrans(gdTab01, studentId, sGender, sSchool, sGrade, sClass, sNum, true);
             
@@ -546,24 +546,24 @@ namespace jalvaNor
             }
            
             string _strMsg1 = string.Format("총 문항수 {0} 중 점수를 입력하지 않은 문항이 {1} 문항 있습니다.\r\n   점수가 입력되지 않은 문항이 있음에도 저장하시겠습니까?\r\n\r\n", totalInspectCnt.ToString(), notCheckedItemCnt.ToString());
-            string _strMsg2 = string.Format("동일한 학년, 반, 번호가 존재합니다.\r\n     덮어 쓰시겠습니까?");
+            string _strMsg2 = "동일한 학년, 반, 번호가 존재합니다.\r\n     덮어 쓰시겠습니까?";
 
             // Every path that asks the user ends in the same transactional write. strResult
             // becomes "수정" only when an existing record was replaced.
-            if (recordCheck || rangeCheck)
+            if (recordCheck || missingCheck)
             {
                 string strMsg = string.Empty;
-                if (recordCheck && rangeCheck != false)
+                if (recordCheck && missingCheck)
                 {
                     strMsg = string.Format("1.{0} 2.{1}", _strMsg1, _strMsg2);
                 }
                 else if (recordCheck)
                 {
-                    strMsg = string.Format("{0}", _strMsg2);
+                    strMsg = _strMsg2;
                 }
-                else if (rangeCheck)
+                else if (missingCheck)
                 {
-                    strMsg = string.Format("{0}", _strMsg1);
+                    strMsg = _strMsg1;
                 }
 
                 DialogResult result = MessageBox.Show(strMsg, "Warning", MessageBoxButtons.YesNo);
@@ -685,7 +685,7 @@ namespace jalvaNor
             int retMsgId = 0;
             sId = sId.Trim();
 
-            if (sId.Trim().Length == 8)
+            if (sId.Length == 8)
             {
                 retMsgId = 3;
                 sSchool = sId.Substring(0, 1);
@@ -693,9 +693,9 @@ namespace jalvaNor
                 sGrade = sId.Substring(2, 1);
                 sClass = sId.Substring(3, 2);
                 sNum = sId.Substring(5, 3);
-                sConvertId = sId.Trim();
+                sConvertId = sId;
             }
-            else if (sId.Trim().Length == 7)
+            else if (sId.Length == 7)
             {
                 retMsgId = 2;
                 sSchool = sId.Substring(0, 1);
@@ -708,10 +708,10 @@ namespace jalvaNor
                 // Gender comes from the value passed in, not from the ID. "남자" and "여자" are
                 // replaced before "남" and "여". Otherwise the single syllable would match first and
                 // leave "M자" or "W자".
-                sGender = sGender.Replace("남자", "M").Replace("여자", "W").Replace("남", "M").Replace("여", "W".Trim());
+                sGender = sGender.Replace("남자", "M").Replace("여자", "W").Replace("남", "M").Replace("여", "W");
                 sConvertId = this.SetStudentId(sSchool, sGender, sGrade, sClass, sNum);
             }
-            else if (sId.Trim().Length > 0)
+            else if (sId.Length > 0)
             {
                 retMsgId = 1;
             }
