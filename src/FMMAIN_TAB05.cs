@@ -25,12 +25,12 @@ namespace jalvaNor
                 string strSQL = string.Empty;
 
                 string strColumn = string.Empty;
-                string strSchool = string.Empty;
+                string strCondition = string.Empty;
 
                 string strWhere = string.Empty;
 
-                string[] conditon01;
-                string[] conditon02;
+                string[] arrClass;
+                string[] arrGrade;
 
                 if (rbCondStudent.Checked)
                 {
@@ -40,10 +40,10 @@ namespace jalvaNor
                         ItemsData value = item as ItemsData;
                         // Quotes are doubled so a value can sit inside a single-quoted SQL
                         // literal.
-                        strSchool += string.Format("'{0}',", value.Value.ToString().Replace("'", "''"));
+                        strCondition += string.Format("'{0}',", value.Value.ToString().Replace("'", "''"));
                     }
                     // The last character is the trailing comma that the loop appends.
-                    if (strSchool.Length > 0) strWhere = string.Format("ID IN ({0})", strSchool.Substring(0, strSchool.Length - 1));
+                    if (strCondition.Length > 0) strWhere = string.Format("ID IN ({0})", strCondition.Substring(0, strCondition.Length - 1));
                 } 
                 else if (rbCondClass.Checked)
                 {
@@ -54,11 +54,11 @@ namespace jalvaNor
                         // Each value must hold "school,grade,class". Grade and class go into the
                         // condition unquoted, so they must be numeric. Each checked class adds its
                         // own (school AND grade AND class) term, so only checked classes match.
-                        conditon01 = value.Value.ToString().Split(',');
-                        strSchool += string.Format("(SCHOOL = '{0}' AND GRADE = {1} AND CLASS = {2}) OR ", conditon01[0].ToString().Replace("'", "''"), conditon01[1].ToString(), conditon01[2].ToString());
+                        arrClass = value.Value.ToString().Split(',');
+                        strCondition += string.Format("(SCHOOL = '{0}' AND GRADE = {1} AND CLASS = {2}) OR ", arrClass[0].Replace("'", "''"), arrClass[1], arrClass[2]);
                     }
 
-                    if (strSchool.Length > 0) strWhere = string.Format("({0})", strSchool.Substring(0, strSchool.Length - 4));
+                    if (strCondition.Length > 0) strWhere = string.Format("({0})", strCondition.Substring(0, strCondition.Length - 4));
                 }
                 else
                 {// rbCondGrade
@@ -67,11 +67,11 @@ namespace jalvaNor
                     {
                         ItemsData value = item as ItemsData;
                         // Each value must hold "school,grade", and adds its own pair term.
-                        conditon02 = value.Value.ToString().Split(',');
-                        strSchool += string.Format("(SCHOOL = '{0}' AND GRADE = {1}) OR ", conditon02[0].ToString().Replace("'", "''"), conditon02[1].ToString());
+                        arrGrade = value.Value.ToString().Split(',');
+                        strCondition += string.Format("(SCHOOL = '{0}' AND GRADE = {1}) OR ", arrGrade[0].Replace("'", "''"), arrGrade[1]);
                     }
 
-                    if (strSchool.Length > 0) strWhere = string.Format("({0})", strSchool.Substring(0, strSchool.Length - 4));
+                    if (strCondition.Length > 0) strWhere = string.Format("({0})", strCondition.Substring(0, strCondition.Length - 4));
                 }
 
                 // With no checked items there is no filter, so the method stops here rather than
@@ -298,14 +298,14 @@ namespace jalvaNor
 					// This holds because all three series start empty.
 					int idx = 0;
 
-					Series gender = this.chart.Series.Add("srGender");
+					Series genderMF = this.chart.Series.Add("srGender");
 					Series genderM = this.chart.Series.Add("srGenderM");
 					Series genderF = this.chart.Series.Add("srGenderF");
-					gender.Name = "srGender";
-					gender.ChartType = SeriesChartType.Column;
-					gender.ToolTip = "전체평균: #VAL";
-					gender.XValueMember = "하위요인";
-					gender.YValueMembers = "평균";
+					genderMF.Name = "srGender";
+					genderMF.ChartType = SeriesChartType.Column;
+					genderMF.ToolTip = "전체평균: #VAL";
+					genderMF.XValueMember = "하위요인";
+					genderMF.YValueMembers = "평균";
 
 					genderM.Name = "srGenderM";
 					genderM.ChartType = SeriesChartType.Line;
@@ -341,22 +341,22 @@ namespace jalvaNor
 					foreach (DataRow item in ds.Tables[0].Rows)
 					{
 						//전체
-						string strScoreM = cString.ConvertDoubleValue(item["ASCOREMF"].ToString(), 2);
-						gender.Points.AddXY(item["SFNAME"].ToString(), strScoreM);
-						DataPoint datapoint1 = gender.Points[idx];
+						string strScoreMF = cString.ConvertDoubleValue(item["ASCOREMF"].ToString(), 2);
+						genderMF.Points.AddXY(item["SFNAME"].ToString(), strScoreMF);
+						DataPoint datapoint1 = genderMF.Points[idx];
 						datapoint1.Color = clrs[idx];
 						datapoint1.LabelBackColor = clrs[idx];
 						datapoint1.MarkerColor = Color.Blue;
 						datapoint1.BackGradientStyle = GradientStyle.TopBottom;
-						datapoint1.Label = strScoreM.ToString();
+						datapoint1.Label = strScoreMF;
 
 
-						string strScoreM2 = string.Format("{0:F2}", Convert.ToDouble(item["ASCOREM"].ToString())); //소수점 2자리까지만
-						genderM.Points.AddXY(item["SFNAME"].ToString(), strScoreM2);
+						string strScoreM = string.Format("{0:F2}", Convert.ToDouble(item["ASCOREM"].ToString())); //소수점 2자리까지만
+						genderM.Points.AddXY(item["SFNAME"].ToString(), strScoreM);
 						DataPoint datapoint2 = genderM.Points[idx];
 						datapoint2.Color = clrGenderM;
 						datapoint2.LabelBackColor = clrGenderM;
-						datapoint2.Label = strScoreM2.ToString();
+						datapoint2.Label = strScoreM;
 						// Series visibility follows the gender check boxes. Points are still added
 						// to hidden series so their indexes stay aligned.
 						genderM.Enabled = chkGenderM.Checked;
@@ -366,7 +366,7 @@ namespace jalvaNor
 						DataPoint datapoint3 = genderF.Points[idx];
 						datapoint3.Color = clrGenderF;
 						datapoint3.LabelBackColor = clrGenderF;
-						datapoint3.Label = strScoreF.ToString();
+						datapoint3.Label = strScoreF;
 						genderF.Enabled = chkGenderF.Checked;
 
 						idx++;
