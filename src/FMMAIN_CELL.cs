@@ -182,9 +182,9 @@ namespace jalvaNor
                     cellNew.Background = new BackgroundLinearGradient(Color.Blue, Color.White, 45f);
 
                     BorderLine solid2 = new BorderLine(Color.FromArgb(230, 230, 230), 1f);
-                    RectangleBorder boder = new RectangleBorder(solid2, solid2);
+                    RectangleBorder border = new RectangleBorder(solid2, solid2);
                     CellBackColorAlternate cellS = new CellBackColorAlternate(Color.FromArgb(210, 210, 210), Color.FromArgb(230, 230, 230));
-                    cellS.Border = boder;
+                    cellS.Border = border;
 
                     //보기 항목 이벤트 처리
                     if (sender.Position.Column >= 3 && sender.Position.Column <= 7)
@@ -203,7 +203,7 @@ namespace jalvaNor
 
                         int rowCell = sender.Position.Row;
                         int colCell = sender.Position.Column;
-                        int CECell = 0;
+                        int iAnswered = 0;
 
                         // Every answer cell in the row is redrawn each time, so a changed answer
                         // drops the previous highlight and only one choice stays marked.
@@ -215,7 +215,7 @@ namespace jalvaNor
                                 // Column 9 takes the clicked cell's value as the stored answer, so
                                 // answer cells are expected to hold their own number 1 to 5.
                                 frmMain.gdTab01[rowCell, 9] = new Cell(sender.Value, typeof(int));
-                                CECell = 1;
+                                iAnswered = 1;
                             }
                             else
                             {
@@ -224,7 +224,7 @@ namespace jalvaNor
                             // Assigning a new view resets alignment, so the text is centred again
                             // for each cell.
                             frmMain.gdTab01[rowCell, i].View.TextAlignment = ContentAlignment.MiddleCenter;
-                            if (CECell == 0)
+                            if (iAnswered == 0)
                             {
                                 frmMain.gdTab01[rowCell, 9] = new Cell(0, typeof(int));
                             }
@@ -262,12 +262,12 @@ namespace jalvaNor
                     jalvaNorLib.Controls.uGrid.Cells.Views.Cell cellNew = new jalvaNorLib.Controls.uGrid.Cells.Views.Cell();
                     cellNew.Background = new BackgroundLinearGradient(Color.Blue, Color.White, 45f);
                     BorderLine solid2 = new BorderLine(Color.FromArgb(230, 230, 230), 1f);
-                    RectangleBorder boder = new RectangleBorder(solid2, solid2);
+                    RectangleBorder border = new RectangleBorder(solid2, solid2);
                     CellBackColorAlternate cellS = new CellBackColorAlternate(Color.FromArgb(210, 210, 210), Color.FromArgb(230, 230, 230));
-                    cellS.Border = boder;
+                    cellS.Border = border;
 
                     //입력값(숫자)에 따른 이벤트
-                    if (e.KeyValue >= 49 && e.KeyValue <= 53 || e.KeyValue >= 97 && e.KeyValue <= 101)
+                    if (e.KeyCode >= Keys.D1 && e.KeyCode <= Keys.D5 || e.KeyCode >= Keys.NumPad1 && e.KeyCode <= Keys.NumPad5)
                     {
                         frmMain.btnAdd.Enabled = false;
                         frmMain.btnSave.Enabled = true;
@@ -276,22 +276,22 @@ namespace jalvaNor
 
                         int rowCell = sender.Position.Row;
                         int colCell = sender.Position.Column;
-                        int CECell = 0;
+                        int iAnswered = 0;
                         int selCol = 0;
                         // Maps the key to an answer number 1 to 5; the answer columns sit two to
                         // the right, so answer 3 lands in column 5 (3 + 2).
-                        if (e.KeyValue == 49 || e.KeyValue == 97) selCol = 1;
-                        else if (e.KeyValue == 50 || e.KeyValue == 98) selCol = 2;
-                        else if (e.KeyValue == 51 || e.KeyValue == 99) selCol = 3;
-                        else if (e.KeyValue == 52 || e.KeyValue == 100) selCol = 4;
-                        else if (e.KeyValue == 53 || e.KeyValue == 101) selCol = 5;
+                        if (e.KeyCode == Keys.D1 || e.KeyCode == Keys.NumPad1) selCol = 1;
+                        else if (e.KeyCode == Keys.D2 || e.KeyCode == Keys.NumPad2) selCol = 2;
+                        else if (e.KeyCode == Keys.D3 || e.KeyCode == Keys.NumPad3) selCol = 3;
+                        else if (e.KeyCode == Keys.D4 || e.KeyCode == Keys.NumPad4) selCol = 4;
+                        else if (e.KeyCode == Keys.D5 || e.KeyCode == Keys.NumPad5) selCol = 5;
                         else return;
 
                         if (selCol > 0)
                         {
                             frmMain.gdTab01[rowCell, selCol + 2].View = cellNew;
                             frmMain.gdTab01[rowCell, 9] = new Cell(sender.Value, typeof(int));
-                            CECell = 1;
+                            iAnswered = 1;
                         }
 
                         for (int i = 3; i <= 7; i++)
@@ -303,7 +303,7 @@ namespace jalvaNor
                                 // Column 9 holds the stored answer as an int; here it gets the
                                 // number from the key, not the text of the cell under the cursor.
                                 frmMain.gdTab01[rowCell, 9] = new Cell(selCol, typeof(int));
-                                CECell = 1;
+                                iAnswered = 1;
                             }
                             else
                             {
@@ -311,9 +311,9 @@ namespace jalvaNor
                             }
                             frmMain.gdTab01[rowCell, i].View.TextAlignment = ContentAlignment.MiddleCenter;
                         }
-                        // CECell stays 0 only if no answer column matched, and then the stored
+                        // iAnswered stays 0 only if no answer column matched, and then the stored
                         // answer is reset to 0.
-                        if (CECell == 0)
+                        if (iAnswered == 0)
                         {
                             frmMain.gdTab01[rowCell, 9] = new Cell(0, typeof(int));
                         }
