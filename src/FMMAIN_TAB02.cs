@@ -131,7 +131,7 @@ namespace jalvaNor
                     sql += "FROM ";
                     sql += "( ";
                     // Branch one has one row per category and gender. It supplies the score sums,
-                    // minimums, maximums and averages, and leaves the reviewer counts at 0.
+                    // minimums, maximums and averages, and leaves the respondent counts at 0.
                     sql += "  SELECT SFID, SFNAME,  GENDER, 0 AS CNTM, 0 AS CNTF, 0 AS SUMCOUNTMF, ";
                     sql += "         SUM(GENDERM) AS COUNTM,  SUM(GENDERF) AS COUNTF, SUM(GENDERM + GENDERF) AS COUNTMF, ";
                     sql += "         SUM(SCOREM) AS SUMSCOREM,  SUM(SCOREF) AS SUMSCOREF, SUM(SCORE) AS SUMSCOREMF, ";
@@ -159,9 +159,9 @@ namespace jalvaNor
                     sql += "  ) AS TT1 ";
                     sql += "  GROUP BY SFNAME, GENDER ";
                     sql += "  UNION ALL ";
-                    // Branch two counts reviewers, not scores. Grouping by category and reviewer
-                    // ID inside TT2 leaves one row per reviewer per category, so a reviewer with
-                    // several papers in one category is counted once.
+                    // Branch two counts respondents, not scores. Grouping by category and respondent ID
+                    // inside TT2 leaves one row per respondent per category, so a respondent with several
+                    // answers in one category is counted once.
                     sql += "  SELECT SFID, SFNAME, GENDER, SUM(COUNTM) AS CNTM, SUM(COUNTF) AS CNTF, SUM(COUNTM) + SUM(COUNTF) AS SUMCOUNTMF, ";
                     sql += "         0 AS COUNTM, 0 AS COUNTF, 0 AS COUNTMF, ";
                     sql += "         0 AS SUMSCOREM,  0 AS SUMSCOREF, 0 AS SUMSCOREMF, ";
@@ -182,7 +182,7 @@ namespace jalvaNor
                     sql += "  GROUP BY SFID, SFNAME ";
                     sql += "  UNION ALL ";
                     // Branch three gives the sample variance per category and gender. It takes
-                    // each reviewer's average score in the category, subtracts the mean for that
+                    // each respondent's average score in the category, subtracts the mean for that
                     // category and gender, squares the difference, sums the results, and divides
                     // by their count less one.
                     sql += "  SELECT T1.SFID, T1.SFNAME, T1.GENDER, 0 AS CNTM, 0 AS CNTF, 0 AS SUMCOUNTMF, ";
@@ -191,16 +191,16 @@ namespace jalvaNor
                     sql += "   NULL AS MINSCOREM, NULL AS MINSCOREF, NULL AS MINSCOREMF, ";
                     sql += "   NULL AS MAXSCOREM, NULL AS MAXSCOREF, NULL AS MAXSCOREMF, ";
                     sql += "   0 AS AVGSCOREM, 0 AS AVGSCOREF,  0 AS AVGSCOREMF, ";
-                    // COUNT(*) is the number of T2 rows in the group: the reviewers of that gender
-                    // within the category. Example: reviewer averages 80 and 90 around a mean of 85
-                    // give 25 + 25 = 50. With COUNT(*) = 2 the variance is 50 / 1 = 50, and the grid
-                    // shows 7.07.
+                    // COUNT(*) is the number of T2 rows in the group: the respondents of that gender
+                    // within the category. Example: respondent averages 80 and 90 around a mean of
+                    // 85 give 25 + 25 = 50. With COUNT(*) = 2 the variance is 50 / 1 = 50, and the
+                    // grid shows 7.07.
                     sql += "   CASE WHEN T1.GENDER='M' THEN ROUND( SUM((T1.ASCORE - T2.ASCORE) * (T1.ASCORE - T2.ASCORE)) / ( COUNT(*) - 1) , 3) ELSE 0 END AS VARM, ";
                     sql += "   CASE WHEN T1.GENDER='W' THEN ROUND( SUM((T1.ASCORE - T2.ASCORE) * (T1.ASCORE - T2.ASCORE)) / ( COUNT(*) - 1) , 3) ELSE 0 END AS VARF, ";
                     sql += "   0 AS VARMF ";
                     sql += "  FROM ";
                     sql += "  ( ";
-                    // Both the mean and each reviewer's average are rounded to three places before
+                    // Both the mean and each respondent's average are rounded to three places before
                     // subtracting, so the variance carries that rounding.
                     sql += "   SELECT A2.SFID, A3.SFNAME, A1.GENDER, ROUND(AVG(SCORE),3) AS ASCORE ";
                     sql += "  FROM INSPECTRSLT AS A1 ";
@@ -232,7 +232,7 @@ namespace jalvaNor
                     sql += "  GROUP BY T2.SFID, T2.GENDER ";
                     sql += "  UNION ALL ";
                     // Branch four repeats the variance ignoring gender. It fills only VARMF and
-                    // divides by the count of the category's reviewers less one.
+                    // divides by the count of the category's respondents less one.
                     sql += "  SELECT T1.SFID, T1.SFNAME, '' AS GENDER, 0 AS CNTM, 0 AS CNTF, 0 AS SUMCOUNTMF, ";
                     sql += "  0 AS COUNTM, 0 AS COUNTF, 0 AS COUNTMF, ";
                     sql += "  0 AS SUMSCOREM,  0 AS SUMSCOREF, 0 AS SUMSCOREMF, ";
@@ -311,14 +311,11 @@ namespace jalvaNor
                         gdTab02[i, 6].View = cell7;
 
                         //--標準差
-                        var m1 = string.Format("{0:F2}", Math.Sqrt( Convert.ToDouble( ds.Tables[0].Rows[i - 2]["VVARM"].ToString() ) ), typeof(String));
-                        gdTab02[i, 7] = new jalvaNorLib.Controls.uGrid.Cells.Cell(m1);
+                        gdTab02[i, 7] = new jalvaNorLib.Controls.uGrid.Cells.Cell(string.Format("{0:F2}", Math.Sqrt( Convert.ToDouble( ds.Tables[0].Rows[i - 2]["VVARM"].ToString() ) )));
                         gdTab02[i, 7].View = cell8;
-                        var m2 = string.Format("{0:F2}", Math.Sqrt(Convert.ToDouble(ds.Tables[0].Rows[i - 2]["VVARF"].ToString())), typeof(String));
-                        gdTab02[i, 8] = new jalvaNorLib.Controls.uGrid.Cells.Cell(m2);
+                        gdTab02[i, 8] = new jalvaNorLib.Controls.uGrid.Cells.Cell(string.Format("{0:F2}", Math.Sqrt(Convert.ToDouble(ds.Tables[0].Rows[i - 2]["VVARF"].ToString()))));
                         gdTab02[i, 8].View = cell9;
-                        var m3 = string.Format("{0:F2}", Math.Sqrt(Convert.ToDouble(ds.Tables[0].Rows[i - 2]["VVARMF"].ToString())), typeof(String));
-                        gdTab02[i, 9] = new jalvaNorLib.Controls.uGrid.Cells.Cell(m3);
+                        gdTab02[i, 9] = new jalvaNorLib.Controls.uGrid.Cells.Cell(string.Format("{0:F2}", Math.Sqrt(Convert.ToDouble(ds.Tables[0].Rows[i - 2]["VVARMF"].ToString()))));
                         gdTab02[i, 9].View = cell10;
 
                         // A category with no 'M' scores has an empty MINSCOREM, which shows as 0.

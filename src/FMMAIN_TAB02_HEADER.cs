@@ -28,7 +28,7 @@ namespace jalvaNor {
 			c1View.Background = new BackgroundLinearGradient(Color.FromArgb(74, 180, 255), Color.FromArgb(74, 180, 255), 45);
 			c1View.Border = border;
 
-			gdTab02[0, 0] = new Tab02Header("하위요인별"); ;
+			gdTab02[0, 0] = new Tab02Header("하위요인별");
 			gdTab02[0, 0].Column.Width = 150;
 			gdTab02[0, 0].Row.Height = 40;
 			gdTab02[0, 0].View = ch1View;
