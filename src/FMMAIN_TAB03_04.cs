@@ -29,26 +29,14 @@ namespace jalvaNor
                 {
                     RectangleBorder ViewRelGridbodyEdge = new RectangleBorder(new BorderLine(Color.DarkGray), new BorderLine(Color.DarkGray), new BorderLine(Color.DarkGray), new BorderLine(Color.DarkGray));
 
-                    IVisualElement element1 = null;
-
-                    jalvaNorLib.Controls.uDevAge.Drawing.ContentAlignment GridAlign;
-                    jalvaNorLib.Controls.uDevAge.Drawing.ContentAlignment GridAlignNum;
-
-
-                    element1 = new BackgroundLinearGradient(Color.FromArgb(240, 240, 240), Color.FromArgb(240, 240, 240), 45.0F);
-
-                    GridAlign = jalvaNorLib.Controls.uDevAge.Drawing.ContentAlignment.MiddleCenter;
-                    GridAlignNum = jalvaNorLib.Controls.uDevAge.Drawing.ContentAlignment.MiddleRight;
-
-
                     jalvaNorLib.Controls.uGrid.Cells.Views.Cell RelGridbodyHead = new jalvaNorLib.Controls.uGrid.Cells.Views.Cell();
-                    RelGridbodyHead.Background = element1;
-                    RelGridbodyHead.TextAlignment = GridAlign;
+                    RelGridbodyHead.Background = new BackgroundLinearGradient(Color.FromArgb(240, 240, 240), Color.FromArgb(240, 240, 240), 45.0F);
+                    RelGridbodyHead.TextAlignment = jalvaNorLib.Controls.uDevAge.Drawing.ContentAlignment.MiddleCenter;
                     RelGridbodyHead.Border = ViewRelGridbodyEdge;
 
                     jalvaNorLib.Controls.uGrid.Cells.Views.Cell RelGridbody2 = new jalvaNorLib.Controls.uGrid.Cells.Views.Cell();
                     RelGridbody2.Background = new BackgroundLinearGradient(Color.FromArgb(255, 255, 255), Color.FromArgb(255, 255, 255), 45.0F);
-                    RelGridbody2.TextAlignment = GridAlignNum;
+                    RelGridbody2.TextAlignment = jalvaNorLib.Controls.uDevAge.Drawing.ContentAlignment.MiddleRight;
                     RelGridbody2.Border = ViewRelGridbodyEdge;
 
                     // Each factor average divides that factor's score sum by its own answer count,
@@ -160,26 +148,14 @@ namespace jalvaNor
                 {
                     RectangleBorder ViewRelGridbodyEdge = new RectangleBorder(new BorderLine(Color.DarkGray), new BorderLine(Color.DarkGray), new BorderLine(Color.DarkGray), new BorderLine(Color.DarkGray));
 
-                    IVisualElement element1 = null;
-
-                    jalvaNorLib.Controls.uDevAge.Drawing.ContentAlignment GridAlign;
-                    jalvaNorLib.Controls.uDevAge.Drawing.ContentAlignment GridAlignNum;
-
-
-                    element1 = new BackgroundLinearGradient(Color.FromArgb(240, 240, 240), Color.FromArgb(240, 240, 240), 45.0F);
-
-                    GridAlign = jalvaNorLib.Controls.uDevAge.Drawing.ContentAlignment.MiddleCenter;
-                    GridAlignNum = jalvaNorLib.Controls.uDevAge.Drawing.ContentAlignment.MiddleRight;
-
-
                     jalvaNorLib.Controls.uGrid.Cells.Views.Cell RelGridbodyHead = new jalvaNorLib.Controls.uGrid.Cells.Views.Cell();
-                    RelGridbodyHead.Background = element1;
-                    RelGridbodyHead.TextAlignment = GridAlign;
+                    RelGridbodyHead.Background = new BackgroundLinearGradient(Color.FromArgb(240, 240, 240), Color.FromArgb(240, 240, 240), 45.0F);
+                    RelGridbodyHead.TextAlignment = jalvaNorLib.Controls.uDevAge.Drawing.ContentAlignment.MiddleCenter;
                     RelGridbodyHead.Border = ViewRelGridbodyEdge;
 
                     jalvaNorLib.Controls.uGrid.Cells.Views.Cell RelGridbody2 = new jalvaNorLib.Controls.uGrid.Cells.Views.Cell();
                     RelGridbody2.Background = new BackgroundLinearGradient(Color.FromArgb(255, 255, 255), Color.FromArgb(255, 255, 255), 45.0F);
-                    RelGridbody2.TextAlignment = GridAlignNum;
+                    RelGridbody2.TextAlignment = jalvaNorLib.Controls.uDevAge.Drawing.ContentAlignment.MiddleRight;
                     RelGridbody2.Border = ViewRelGridbodyEdge;
 
                     // stGrp is used as the select list, the inner select list and the GROUP BY.
@@ -319,14 +295,14 @@ namespace jalvaNor
             // Each chart series is keyed by the item's Value with commas removed. Example: "M,2,3"
             // becomes series "M23". These names must match the ones used when the series are
             // added, or old series stay on the chart.
-            foreach (object O in this.clbCondition.Items)
+            foreach (object item in this.clbCondition.Items)
             {
-                // The as-cast gives null for an item that is not ItemsData, and then ID.Value
+                // The as-cast gives null for an item that is not ItemsData, and then value.Value
                 // throws. Only ItemsData may be put into clbCondition.
-                ItemsData ID = O as ItemsData;
+                ItemsData value = item as ItemsData;
                 
                 // 학년 또는 학급 또는 학생 식별 korean+index, 한글은 인식 못함
-                string stName = string.Format("{0}", ID.Value.ToString().Replace(",",""));
+                string stName = value.Value.ToString().Replace(",","");
 
                 // IndexOf returns -1 for a name that was never added, so items without a series
                 // are skipped.
