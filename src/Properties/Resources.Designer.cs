@@ -23,7 +23,7 @@ namespace jalvaNor.Properties
         {
             get
             {
-                if (object.ReferenceEquals((object)resourceMan, (object)null))
+                if (object.ReferenceEquals(resourceMan, null))
                 {
                     resourceMan = new ResourceManager("jalvaNor.Properties.Resources", typeof(Resources).Assembly);
                 }
